@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class PrintAmountStep : DataOfScenes {
+
+	public static int score;
+
+	void Start () {
+
+		score = -4;
+		setTextSize (2);
+	}
+	
+	void Update () {
+		guiText.text = score +""+ string.Empty;
+	}
+}

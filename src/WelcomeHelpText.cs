@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class WelcomeHelpText : DataOfScenes {
+
+	void Start(){
+		Localisation ();
+	}
+}
