@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Quest : MonoBehaviour {
+
+	public static int howManyGone;
+}
