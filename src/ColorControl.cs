@@ -14,7 +14,8 @@ public class ColorControl : DataOfScenes {
 	}
 
 	void OnMouseDown(){
-			
+		idColor = (idColor + 1) % myColors.Length;
+		menuCam.backgroundColor = myColors [idColor];
 		}
 	
 }

@@ -130,4 +130,16 @@ public class GameTests {
 		Click (Make<ShareGameButtonReaction> ());
 		Assert.Equal ("http://twitter.com/intent/tweet?text=I+am+playing+%23logic+%23game+https%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.example.logicgame&related=GameDeveloper&lang=en", output.ToString ().Trim ());
 	}
+
+	[Fact]
+	public void ColorControlPaintsTheNextColourAndWraps () {
+		ColorControl colors = Make<ColorControl> ();
+		colors.menuCam = new GameObject ("camera").camera;
+		Click (colors);
+		Assert.Equal (DataOfScenes.myColors [1], colors.menuCam.backgroundColor);
+		Assert.Equal (DataOfScenes.myColors [1], Make<setColor> ().camera.backgroundColor);
+		DataOfScenes.idColor = DataOfScenes.myColors.Length - 1;
+		Click (colors);
+		Assert.Equal (DataOfScenes.myColors [0], colors.menuCam.backgroundColor);
+	}
 }
