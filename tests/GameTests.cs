@@ -61,9 +61,8 @@ public class GameTests {
 		Click (next);
 		Assert.Equal (3, Application.loadedLevel);
 		DataOfScenes.winLevels [3] = 1;
-		DataOfScenes.gamePoints = 6;
 		Application.loadedLevel = 5;
-		Click (next);
+		Assert.True (System.Threading.Tasks.Task.Run (() => Click (next)).Wait (5000));
 		Assert.Equal (6, Application.loadedLevel);
 		Click (next);
 		Assert.Equal (0, Application.loadedLevel);
