@@ -11,6 +11,6 @@ public class PrintAmountStep : DataOfScenes {
 	}
 	
 	void Update () {
-		guiText.text = score +""+ string.Empty;
+		guiText.text = score.ToString ();
 	}
 }
